@@ -172,6 +172,13 @@ namespace Android.Support.V7.Widget {
 				// the new wrapper, which takes ownership of it.
 				return global::Java.Lang.Object.GetObject<global::Android.Graphics.Drawables.Drawable> (JNIEnv.CallObjectMethod  (Handle, id_getCardBackground), JniHandleOwnership.TransferLocalRef);
 			}
+			set {
+				if (id_setCardBackground_Landroid_graphics_drawable_Drawable_ == IntPtr.Zero)
+					id_setCardBackground_Landroid_graphics_drawable_Drawable_ = JNIEnv.GetMethodID (class_ref, "setCardBackground", "(Landroid/graphics/drawable/Drawable;)V");
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (value);
+				JNIEnv.CallVoidMethod  (Handle, id_setCardBackground_Landroid_graphics_drawable_Drawable_, __args);
+			}
 		}
 
 		static Delegate cb_getCardView;
@@ -264,6 +271,15 @@ namespace Android.Support.V7.Widget {
 		}
 
 		IntPtr id_setMinWidthHeightInternal_II;
+		public unsafe void SetMinWidthHeightInternal (int p0, int p1)
+		{
+			if (id_setMinWidthHeightInternal_II == IntPtr.Zero)
+				id_setMinWidthHeightInternal_II = JNIEnv.GetMethodID (class_ref, "setMinWidthHeightInternal", "(II)V");
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod  (Handle, id_setMinWidthHeightInternal_II, __args);
+		}
 
 		static Delegate cb_setShadowPadding_IIII;
 		static Delegate GetSetShadowPadding_IIIIHandler ()
@@ -284,6 +300,17 @@ namespace Android.Support.V7.Widget {
 		}
 
 		IntPtr id_setShadowPadding_IIII;
+		public unsafe void SetShadowPadding (int p0, int p1, int p2, int p3)
+		{
+			if (id_setShadowPadding_IIII == IntPtr.Zero)
+				id_setShadowPadding_IIII = JNIEnv.GetMethodID (class_ref, "setShadowPadding", "(IIII)V");
+			JValue* __args = stackalloc JValue [4];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			__args [2] = new JValue (p2);
+			__args [3] = new JValue (p3);
+			JNIEnv.CallVoidMethod  (Handle, id_setShadowPadding_IIII, __args);
+		}
 	}
 }
 namespace Android.Support.V7.Widget {
@@ -382,6 +409,22 @@ namespace Android.Support.V7.Widget {
 		}
 
 		static IntPtr id_draw_Landroid_graphics_Canvas_;
+		[Register ("draw", "(Landroid/graphics/Canvas;)V", "GetDraw_Landroid_graphics_Canvas_Handler")]
+		public override unsafe void Draw (global::Android.Graphics.Canvas p0)
+		{
+			if (id_draw_Landroid_graphics_Canvas_ == IntPtr.Zero)
+				id_draw_Landroid_graphics_Canvas_ = JNIEnv.GetMethodID (class_ref, "draw", "(Landroid/graphics/Canvas;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (((object) this).GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_draw_Landroid_graphics_Canvas_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "draw", "(Landroid/graphics/Canvas;)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_setAddPaddingForCorners_Z;
 		static Delegate GetSetAddPaddingForCorners_ZHandler ()
@@ -401,6 +444,22 @@ namespace Android.Support.V7.Widget {
 		}
 
 		static IntPtr id_setAddPaddingForCorners_Z;
+		[Register ("setAddPaddingForCorners", "(Z)V", "GetSetAddPaddingForCorners_ZHandler")]
+		public virtual unsafe void SetAddPaddingForCorners (bool p0)
+		{
+			if (id_setAddPaddingForCorners_Z == IntPtr.Zero)
+				id_setAddPaddingForCorners_Z = JNIEnv.GetMethodID (class_ref, "setAddPaddingForCorners", "(Z)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (((object) this).GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setAddPaddingForCorners_Z, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAddPaddingForCorners", "(Z)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_setAlpha_I;
 		static Delegate GetSetAlpha_IHandler ()
@@ -421,6 +480,22 @@ namespace Android.Support.V7.Widget {
 		}
 
 		static IntPtr id_setAlpha_I;
+		[Register ("setAlpha", "(I)V", "GetSetAlpha_IHandler")]
+		public override unsafe void SetAlpha (int p0)
+		{
+			if (id_setAlpha_I == IntPtr.Zero)
+				id_setAlpha_I = JNIEnv.GetMethodID (class_ref, "setAlpha", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (((object) this).GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setAlpha_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAlpha", "(I)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_setColor_I;
 		static Delegate GetSetColor_IHandler ()
@@ -437,6 +512,22 @@ namespace Android.Support.V7.Widget {
 		}
 
 		static IntPtr id_setColor_I;
+		[Register ("setColor", "(I)V", "GetSetColor_IHandler")]
+		public virtual unsafe void SetColor (int p0)
+		{
+			if (id_setColor_I == IntPtr.Zero)
+				id_setColor_I = JNIEnv.GetMethodID (class_ref, "setColor", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (((object) this).GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setColor_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setColor", "(I)V"), __args);
+			} finally {
+			}
+		}
 
 		static Delegate cb_setColorFilter_Landroid_graphics_ColorFilter_;
 		static Delegate GetSetColorFilter_Landroid_graphics_ColorFilter_Handler ()
@@ -454,6 +545,22 @@ namespace Android.Support.V7.Widget {
 		}
 
 		static IntPtr id_setColorFilter_Landroid_graphics_ColorFilter_;
+		[Register ("setColorFilter", "(Landroid/graphics/ColorFilter;)V", "GetSetColorFilter_Landroid_graphics_ColorFilter_Handler")]
+		public override unsafe void SetColorFilter (global::Android.Graphics.ColorFilter p0)
+		{
+			if (id_setColorFilter_Landroid_graphics_ColorFilter_ == IntPtr.Zero)
+				id_setColorFilter_Landroid_graphics_ColorFilter_ = JNIEnv.GetMethodID (class_ref, "setColorFilter", "(Landroid/graphics/ColorFilter;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (((object) this).GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setColorFilter_Landroid_graphics_ColorFilter_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setColorFilter", "(Landroid/graphics/ColorFilter;)V"), __args);
+			} finally {
+			}
+		}
 
 		[Register ("android/support/v7/widget/RoundRectDrawableWithShadow$RoundRectHelper", "", "Android.Support.V7.Widget.RoundRectDrawableWithShadow/IRoundRectHelperInvoker")]
 		public interface IRoundRectHelper : IJavaObject, IDisposable
@@ -534,6 +641,25 @@ namespace Android.Support.V7.Widget {
 			}
 
 			IntPtr id_drawRoundRect_Landroid_graphics_Canvas_Landroid_graphics_RectF_FLandroid_graphics_Paint_;
+			public unsafe void DrawRoundRect (global::Android.Graphics.Canvas p0, global::Android.Graphics.RectF p1, float p2, global::Android.Graphics.Paint p3)
+			{
+				if (id_drawRoundRect_Landroid_graphics_Canvas_Landroid_graphics_RectF_FLandroid_graphics_Paint_ == IntPtr.Zero)
+					id_drawRoundRect_Landroid_graphics_Canvas_Landroid_graphics_RectF_FLandroid_graphics_Paint_ = JNIEnv.GetMethodID (class_ref, "drawRoundRect", "(Landroid/graphics/Canvas;Landroid/graphics/RectF;FLandroid/graphics/Paint;)V");
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				__args [3] = new JValue (p3);
+				JNIEnv.CallVoidMethod  (Handle, id_drawRoundRect_Landroid_graphics_Canvas_Landroid_graphics_RectF_FLandroid_graphics_Paint_, __args);
+			}
+		}
+	}
+}
+namespace Android.Support.V7.CardView {
+	[global::Android.Runtime.Register ("android/support/v7/cardview/BuildConfig", DoNotGenerateAcw=true)]
+	public sealed partial class BuildConfig : global::Java.Lang.Object {
+		internal BuildConfig (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
 		}
 	}
 }
