@@ -12,6 +12,9 @@ namespace Android.Runtime {
 		static readonly List<string> members = new ();
 		static long last;
 
+		/// <summary>The first use of JNIEnv starts the runtime, which registers the type map's packages.</summary>
+		static JNIEnv () { System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor (typeof (TypeManager).TypeHandle); }
+
 		/// <summary>How many local and global references are live.</summary>
 		public static int ReferenceCount => references.Count;
 
