@@ -14,6 +14,7 @@ namespace Android.Runtime {
 		const string Paint = "Landroid/graphics/Paint;";
 		const string Drawable = "Landroid/graphics/drawable/Drawable;";
 		const string RoundRect = "android/support/v7/widget/RoundRectDrawableWithShadow";
+		const string CanvasDrawRoundRect = "drawRoundRect(" + RectF + "FF" + Paint + ")V";
 		const string DrawRoundRect = "drawRoundRect(" + Canvas + RectF + "F" + Paint + ")V";
 
 		// PixelFormat's opacities.
@@ -25,7 +26,7 @@ namespace Android.Runtime {
 			var view = new JavaClass ("android/view/View", obj);
 			new JavaClass ("android/graphics/Canvas", obj) { Methods = {
 				["<init>()V"] = (o, a) => o ["drawn"] = new List<string> (),
-				["drawRoundRect(" + RectF + "FF" + Paint + ")V"] = (o, a) => {
+				[CanvasDrawRoundRect] = (o, a) => {
 					JavaObject rect = (JavaObject) a [0], paint = (JavaObject) a [3];
 					((List<string>) o ["drawn"]).Add (FormattableString.Invariant (
 							$"roundRect {rect ["left"]},{rect ["top"]},{rect ["right"]},{rect ["bottom"]} radius {a [1]} color #{paint ["color"]:X8}{(paint ["colorFilter"] != null ? " filtered" : "")}"));
@@ -42,9 +43,9 @@ namespace Android.Runtime {
 			var cardViewDelegate = new JavaClass ("android/support/v7/widget/CardViewDelegate", null);
 			var roundRectHelper = new JavaClass ("android/support/v7/widget/RoundRectDrawableWithShadow$RoundRectHelper", null);
 			var defaultHelper = new JavaClass ("android/support/v7/widget/DefaultRoundRectHelper", obj, roundRectHelper) { Methods = {
-				[DrawRoundRect] = (o, a) => ((JavaObject) a [0]).Call ("drawRoundRect(" + RectF + "FF" + Paint + ")V", a [1], a [2], a [2], a [3]),
+				[DrawRoundRect] = (o, a) => ((JavaObject) a [0]).Call (CanvasDrawRoundRect, a [1], a [2], a [2], a [3]),
 			} };
-			var roundRect = new JavaClass ("android/support/v7/widget/RoundRectDrawableWithShadow", drawable) { Methods = {
+			var roundRect = new JavaClass (RoundRect, drawable) { Methods = {
 				["<init>()V"] = (o, a) => (o ["color"], o ["alpha"], o ["radius"], o ["width"], o ["height"], o ["addPaddingForCorners"]) = (unchecked ((int) 0xff000000), 255, 0f, 0f, 0f, false),
 				["setColor(I)V"] = (o, a) => o ["color"] = a [0],
 				["setAlpha(I)V"] = (o, a) => o ["alpha"] = a [0],
